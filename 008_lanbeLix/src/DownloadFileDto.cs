@@ -1,0 +1,7 @@
+namespace lanbeLix
+{
+    public class DownloadFileDto
+    {
+        public string Url { get; set; }
+    }
+}

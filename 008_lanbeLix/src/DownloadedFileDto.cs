@@ -1,0 +1,8 @@
+namespace lanbeLix
+{
+    public class DownloadedFileDto
+    {
+        public string LocalFilePath { get; set; }
+        public string Error { get; set; }
+    }
+}

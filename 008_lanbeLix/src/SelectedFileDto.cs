@@ -1,0 +1,8 @@
+namespace lanbeLix
+{
+    public class SelectedFileDto
+    {
+        public string LocalFilePath { get; set; }
+        public string Error { get; set; }
+    }
+}
