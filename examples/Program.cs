@@ -17,8 +17,10 @@ namespace Examples
             {
                 case "message-handler":
                     return MessageHandlerExample.Run(rest);
+                case "bankfeeds":
+                    return BankFeedsExample.Run(rest);
                 default:
-                    Console.WriteLine("Usage: Examples.exe message-handler [args]");
+                    Console.WriteLine("Usage: Examples.exe message-handler | bankfeeds <call> [args]");
                     return 1;
             }
         }

@@ -456,8 +456,8 @@ namespace Sage.BankFeeds.Client
                     }
                     // The timeout message reports the accumulated budget in whole seconds, for
                     // example 35000 ms becomes 35.
-                    string error = string.Format(Resources.ServerTimeout, _accumulatedCallTime / 1000);
-                    Logging.Instance.LogError(string.Format(Resources.ErrorTimeout, "ProcessResponse", error));
+                    string error = string.Format(Resources.ErrorTimeout, _accumulatedCallTime / 1000);
+                    Logging.Instance.LogError(string.Format(Resources.ServerTimeout, "ProcessResponse", error));
                     throw new ServiceException(error);
                 }
                 // Hang around for your polling period
@@ -640,7 +640,7 @@ namespace Sage.BankFeeds.Client
             {
                 // The server returns absolute next-page URLs. The base URL is stripped so
                 // RestSharp resolves the relative resource against _client.BaseUrl.
-                fullResourceUrl = myContinuationToken.NextPageUrl.GetTextAfter(_client.BaseUrl);
+                fullResourceUrl = myContinuationToken.NextPageUrl.GetTextAfter(_client.BaseUrl.AbsoluteUri);
                 // Passing the same URL as responseUrl makes ProcessResponse poll the page directly
                 // when the server answers 200.
                 url = fullResourceUrl;
@@ -756,7 +756,7 @@ namespace Sage.BankFeeds.Client
             // See if we are continuing from server, e.g. when to UI requests more data
             if (ContinueToNextPage(myContinuationToken))
             {
-                fullResourceUrl = myContinuationToken.NextPageUrl.GetTextAfter(_client.BaseUrl);
+                fullResourceUrl = myContinuationToken.NextPageUrl.GetTextAfter(_client.BaseUrl.AbsoluteUri);
                 url = fullResourceUrl;
                 goToNextPage = true;
             }
