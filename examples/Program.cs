@@ -19,8 +19,10 @@ namespace Examples
                     return MessageHandlerExample.Run(rest);
                 case "bankfeeds":
                     return BankFeedsExample.Run(rest);
+                case "analytics":
+                    return AnalyticsExample.Run(rest);
                 default:
-                    Console.WriteLine("Usage: Examples.exe message-handler | bankfeeds <call> [args]");
+                    Console.WriteLine("Usage: Examples.exe message-handler | bankfeeds <call> [args] | analytics <args>");
                     return 1;
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Configuration;
 using System.Net;
 using System.Text;
 
@@ -11,6 +12,7 @@ namespace Sage.RALTERIA.SSF.GoogleAnalytics
     /// </summary>
     public class HttpPostAsync
     {
+        private const string DefaultCollectURL = "https://www.google-analytics.com/collect";
         private static List<int> analyticsErrors = new List<int>() { 400, 401, 403, 503 };
         public static bool SendData { get { return sendData; } }
         /// <summary>
@@ -26,7 +28,7 @@ namespace Sage.RALTERIA.SSF.GoogleAnalytics
                 {
                     try
                     {
-                        Uri url = new Uri("https://www.google-analytics.com/collect");
+                        Uri url = new Uri(ReadCollectURL());
                         client.UploadProgressChanged += client_UploadProgressChanged;
                         client.UploadValuesCompleted += client_UploadValuesCompleted;
                         // Returns at once, so this catch sees only failures to start the upload;
@@ -40,6 +42,22 @@ namespace Sage.RALTERIA.SSF.GoogleAnalytics
                         sendData = false;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// The collector's address: the AnalyticsCollectURL setting, else the public collector.
+        /// </summary>
+        public static string ReadCollectURL()
+        {
+            try
+            {
+                var appSettingValue = ConfigurationManager.AppSettings["AnalyticsCollectURL"];
+                return string.IsNullOrWhiteSpace(appSettingValue) ? DefaultCollectURL : appSettingValue;
+            }
+            catch
+            {
+                return DefaultCollectURL;
             }
         }
 
