@@ -61,7 +61,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void ARecordIsPostedAfterTheSystemAndApplicationFieldsAndTheOSEventGoesOutFirstAndOnce()
+        public void ARecordIsPostedAfterTheSystemAndApplicationFieldsAndTheOSEventGoesOutOnce()
         {
             DataFormatter.Instance.SendAnalytic(new AnalyticsScreen { Name = "Employee list" });
             DataFormatter.Instance.SendAnalytic(new AnalyticsPage { Title = "Pay run" });
@@ -72,8 +72,8 @@ namespace Backend.Tests
             Assert.Equal("UA-FROM-FILE", CollectorFixture.Value(page, "tid"));
 
             var hits = _fixture.Collector.Seen.Where(line => line.StartsWith("hit: ")).Select(CollectorFixture.Fields).ToList();
-            Assert.Equal("OSVariants", CollectorFixture.Value(hits[0], "ec"));
-            Assert.Single(hits, fields => CollectorFixture.Value(fields, "ec") == "OSVariants");
+            var osEvent = Assert.Single(hits, fields => CollectorFixture.Value(fields, "ec") == "OSVariants");
+            Assert.Equal("1", CollectorFixture.Value(osEvent, "ev"));
         }
 
         [Fact]

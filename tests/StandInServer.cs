@@ -4,6 +4,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
+// Test classes run one after another: under Mono, reads of the configuration from parallel classes can leave
+// the appSettings that later tests see empty.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Backend.Tests
 {
     /// <summary>

@@ -22,6 +22,12 @@ namespace Sage.BankFeeds.Client
          myProcess.StartInfo = new ProcessStartInfo();
          myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
          myProcess.StartInfo.FileName = uriName;
+         // Mono on Linux no longer hands an address to the desktop's opener, so xdg-open is started with it.
+         if (Environment.OSVersion.Platform == PlatformID.Unix)
+         {
+            myProcess.StartInfo.FileName = "xdg-open";
+            myProcess.StartInfo.Arguments = "\"" + uriName + "\"";
+         }
          myProcess.Start();
       }
 

@@ -1,8 +1,8 @@
 // Stand-in for the SageID sign-in service (Sage.Authorisation). No sign-in takes place: the answer comes
-// from the appSettings key SageIDAnswer: "busy" (the sign-in box is already open), "error:<description>"
-// (the service's error response, such as error:create_sage_id), otherwise the access token itself.
+// from the environment variable SAGEID_ANSWER, read at each sign-in: "busy" (the sign-in box is already
+// open), "error:<description>" (the service's error response, such as error:create_sage_id), otherwise the
+// access token itself; unset, no token.
 using System;
-using System.Configuration;
 using Sage.Authorisation.Exceptions;
 
 namespace Sage.Authorisation
@@ -11,7 +11,7 @@ namespace Sage.Authorisation
     {
         public string GetAccessToken()
         {
-            string answer = ConfigurationManager.AppSettings["SageIDAnswer"];
+            string answer = Environment.GetEnvironmentVariable("SAGEID_ANSWER");
             if (answer == "busy")
             {
                 throw new AuthorisationBusyException();

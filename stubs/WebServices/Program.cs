@@ -119,11 +119,6 @@ namespace StandInServices
                 ReplyJson(context, 401, Error("No bearer token"));
                 return;
             }
-            if (_unregistered)
-            {
-                ReplyJson(context, 403, Error("The user is not registered"));
-                return;
-            }
             if (call == "GetResponse")
             {
                 string trackingId = context.Request.QueryString["trackingID"] ?? string.Empty;
@@ -144,6 +139,11 @@ namespace StandInServices
                 return;
             }
 
+            if (_unregistered)
+            {
+                ReplyJson(context, 403, Error("The user is not registered"));
+                return;
+            }
             Result answer = Call(call, context.Request.QueryString, body.Length > 0 ? JObject.Parse(body) : new JObject());
             answer.PollsLeft = _data.PollsBeforeResult;
             string id = Guid.NewGuid().ToString();
