@@ -21,8 +21,10 @@ namespace Examples
                     return BankFeedsExample.Run(rest);
                 case "analytics":
                     return AnalyticsExample.Run(rest);
+                case "launchpad":
+                    return LaunchpadExample.Run(rest);
                 default:
-                    Console.WriteLine("Usage: Examples.exe message-handler | bankfeeds <call> [args] | analytics <args>");
+                    Console.WriteLine("Usage: Examples.exe message-handler | bankfeeds <call> [args] | analytics <args> | launchpad <args>");
                     return 1;
             }
         }

@@ -106,7 +106,12 @@ namespace Backend.Tests
             Assert.Equal("a_b_", Helpers.Encode("a (b)"));
             Assert.Equal("x_y_z", Helpers.Encode("x/y\\z"));
             Assert.Equal("__", Helpers.Encode("___"));
-            Assert.Equal("%26%3d", Helpers.Encode("&="));
+            Assert.Equal("%26%3d", FreshDomain.Run(EncodeReservedCharacters));
+        }
+
+        static void EncodeReservedCharacters()
+        {
+            AppDomain.CurrentDomain.SetData("result", Helpers.Encode("&="));
         }
     }
 }

@@ -293,22 +293,12 @@ namespace Backend.Tests
 
             string config = Path.Combine(_dataPath, "blank.config");
             File.WriteAllText(config, "<configuration><appSettings><add key=\"BankServiceURL\" value=\" \" /></appSettings></configuration>");
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
-            AppDomain domain = AppDomain.CreateDomain("blank setting", null, setup);
-            try
-            {
-                domain.DoCallBack(ReadServiceUrl);
-                Assert.Equal("https://bankfeeds-service.example", domain.GetData("url"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Assert.Equal("https://bankfeeds-service.example", FreshDomain.Run(ReadServiceUrl, config));
         }
 
         static void ReadServiceUrl()
         {
-            AppDomain.CurrentDomain.SetData("url", BankFeedsClient.ReadBankServiceURL());
+            AppDomain.CurrentDomain.SetData("result", BankFeedsClient.ReadBankServiceURL());
         }
     }
 }

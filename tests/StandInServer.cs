@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
-// Test classes run one after another: under Mono, reads of the configuration from parallel classes can leave
-// the appSettings that later tests see empty.
+// Test classes run one after another: several open windows and find them among the application's open forms.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Backend.Tests

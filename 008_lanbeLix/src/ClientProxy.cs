@@ -105,7 +105,7 @@ namespace lanbeLix
                 settings.SetPageVersion(pageID, version);
 
                 // Since we are setting a version, we kind of need to reset the DoNotShowAgain state.
-                SetSetting(pageID, "DoNotShowAgain", false.ToString());
+                settings.SetSetting(pageID, "DoNotShowAgain", false.ToString());
 
                 settings.Save();
             }

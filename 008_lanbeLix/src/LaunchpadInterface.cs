@@ -192,6 +192,11 @@ namespace Microsoft.Office.Interop.Outlook
         object CreateItem([System.Runtime.InteropServices.In] OlItemType ItemType);
     }
 
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("00063001-0000-0000-C000-000000000046"), System.Runtime.InteropServices.TypeIdentifier]
+    public interface Application : _Application
+    {
+    }
+
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("00063035-0000-0000-C000-000000000046"), System.Runtime.InteropServices.TypeIdentifier]
     public interface _TaskItem
     {

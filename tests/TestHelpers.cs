@@ -46,4 +46,32 @@ namespace Backend.Tests
             });
         }
     }
+
+    static class FreshDomain
+    {
+        /// <summary>
+        /// Runs the callback in a new application domain with the given config file (or the tests' own), and
+        /// returns what it stored as "result". Under Mono, the first URL encoding that escapes a character
+        /// loads System.Web's configuration system, which in a test domain reads no appSettings; such calls
+        /// run here, away from the other tests.
+        /// </summary>
+        public static object Run(CrossAppDomainDelegate callback, string configFile = null)
+        {
+            var setup = new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = configFile ?? AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+            };
+            AppDomain domain = AppDomain.CreateDomain("fresh", null, setup);
+            try
+            {
+                domain.DoCallBack(callback);
+                return domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+    }
 }
