@@ -384,6 +384,8 @@ namespace GalvoMex
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern GalvoMex.IError SpecialiseError([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.IError error);
+        
+        public virtual extern event GalvoMex.IDataSourceEvents_ProgressEventHandler Progress;
     }
     
     /// <summary>
@@ -540,6 +542,8 @@ namespace GalvoMex
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(4)]
         public virtual extern void Import([In()] [MarshalAs(UnmanagedType.BStr)] string Source, [MarshalAs(UnmanagedType.Interface)] out GalvoMex.CErrors pErrors);
+        
+        public virtual extern event GalvoMex._IImportEngineEvents_ProgressEventEventHandler ProgressEvent;
     }
     
     /// <summary>
@@ -761,6 +765,402 @@ namespace GalvoMex
         [DispIdAttribute(1)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         GalvoMex.IError SpecialiseError([In()] [MarshalAs(UnmanagedType.Interface)] GalvoMex.IError error);
+    }
+    /// <summary>
+    /// _IImportEngineEvents Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("37E946F8-447F-47B4-9F85-1717319E9AD9")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
+    public interface _IImportEngineEvents
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void ProgressEvent([In()] double progress);
+    }
+
+    /// <summary>
+    /// _IImportEngineEvents_Event Interface
+    /// </summary>
+    [ComEventInterfaceAttribute(typeof(GalvoMex._IImportEngineEvents), typeof(GalvoMex._IImportEngineEvents_EventProvider))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    [ComVisibleAttribute(false)]
+    public interface _IImportEngineEvents_Event
+    {
+        
+        event GalvoMex._IImportEngineEvents_ProgressEventEventHandler ProgressEvent;
+    }
+
+    /// <summary>
+    /// _IImportEngineEvents_ProgressEventEventHandler Delegate
+    /// </summary>
+    [ComVisibleAttribute(false)]
+    public delegate void _IImportEngineEvents_ProgressEventEventHandler(double progress);
+
+    /// <summary>
+    /// The importer joins each provider to its _Event interface; the event accessors go to the
+    /// provider's add_ and remove_ methods.
+    /// </summary>
+    internal sealed partial class _IImportEngineEvents_EventProvider
+    {
+        
+        event GalvoMex._IImportEngineEvents_ProgressEventEventHandler GalvoMex._IImportEngineEvents_Event.ProgressEvent
+        {
+            add { this.add_ProgressEvent(value); }
+            remove { this.remove_ProgressEvent(value); }
+        }
+    }
+
+    /// <summary>
+    /// IDataSourceEvents Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("4D0AAE63-EBC7-47C6-9415-CE749F060D25")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
+    public interface IDataSourceEvents
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void Progress([In()] double progress);
+    }
+
+    /// <summary>
+    /// IDataSourceEvents_Event Interface
+    /// </summary>
+    [ComEventInterfaceAttribute(typeof(GalvoMex.IDataSourceEvents), typeof(GalvoMex.IDataSourceEvents_EventProvider))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    [ComVisibleAttribute(false)]
+    public interface IDataSourceEvents_Event
+    {
+        
+        event GalvoMex.IDataSourceEvents_ProgressEventHandler Progress;
+    }
+
+    /// <summary>
+    /// IDataSourceEvents_ProgressEventHandler Delegate
+    /// </summary>
+    [ComVisibleAttribute(false)]
+    public delegate void IDataSourceEvents_ProgressEventHandler(double progress);
+
+    internal sealed partial class IDataSourceEvents_EventProvider
+    {
+        
+        event GalvoMex.IDataSourceEvents_ProgressEventHandler GalvoMex.IDataSourceEvents_Event.Progress
+        {
+            add { this.add_Progress(value); }
+            remove { this.remove_Progress(value); }
+        }
+    }
+
+    /// <summary>
+    /// CCSVDataSource coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("736BBEA2-5020-49DE-8787-24336A25E7A4")]
+    [CoClassAttribute(typeof(GalvoMex.CCSVDataSourceClass))]
+    public interface CCSVDataSource : GalvoMex.IDataSource, GalvoMex.IDataSourceEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// IError Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("F9C8FBC4-84F1-4854-9FA8-ACF6277F1375")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IError
+    {
+    }
+
+    /// <summary>
+    /// IErrors Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("37DA58BF-C1D0-40EE-8DA8-781A5140F857")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IErrors
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(3)]
+        void Add([In()] [MarshalAs(UnmanagedType.IDispatch)]object Source, [In()] [MarshalAs(UnmanagedType.BStr)]string Description, [In()]int ErrorCode, [In()]int HelpContext);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(4)]
+        void AddError([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.IError error);
+    }
+
+    /// <summary>
+    /// CErrors coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("37DA58BF-C1D0-40EE-8DA8-781A5140F857")]
+    [CoClassAttribute(typeof(GalvoMex.CErrorsClass))]
+    public interface CErrors : GalvoMex.IErrors
+    {
+    }
+
+    /// <summary>
+    /// IField Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("37306DB7-403D-4434-870F-F8909DC988E7")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IField
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        [DispIdAttribute(4)]
+        object get_Value();
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        [DispIdAttribute(4)]
+        void set_Value([In()] [MarshalAs(UnmanagedType.Struct)]ref object pVal);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        [DispIdAttribute(5)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        object get_DefaultValue();
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(5)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        void set_DefaultValue([In()] [MarshalAs(UnmanagedType.Struct)]ref object pVal);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        [DispIdAttribute(11)]
+        object GetSetting([In()] [MarshalAs(UnmanagedType.BStr)] string setting);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(12)]
+        void SetSetting([In()] [MarshalAs(UnmanagedType.BStr)] string setting, [In()] [MarshalAs(UnmanagedType.Struct)]object newVal);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(13)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        GalvoMex.CField Clone([In()] bool recurse);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(14)]
+        void CopySettingsTo([In()] [MarshalAs(UnmanagedType.Interface)] GalvoMex.CField destField);
+    }
+
+    /// <summary>
+    /// CField coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("37306DB7-403D-4434-870F-F8909DC988E7")]
+    [CoClassAttribute(typeof(GalvoMex.CFieldClass))]
+    public interface CField : GalvoMex.IField
+    {
+    }
+
+    /// <summary>
+    /// IFieldErrors Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("89C7A78C-EAEF-4C48-88C6-B6B2E8B2B638")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IFieldErrors
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(3)]
+        void Add([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CField Source, [In()] [MarshalAs(UnmanagedType.BStr)]string Description, [In()]int ErrorCode, [In()]int HelpContext);
+    }
+
+    /// <summary>
+    /// CFieldErrors coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("89C7A78C-EAEF-4C48-88C6-B6B2E8B2B638")]
+    [CoClassAttribute(typeof(GalvoMex.CFieldErrorsClass))]
+    public interface CFieldErrors : GalvoMex.IFieldErrors
+    {
+    }
+
+    /// <summary>
+    /// IFields Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("65702BCA-3C73-4FF8-9BC5-E4A90C658A58")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IFields
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(3)]
+        void Add([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CField Field);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispIdAttribute(4)]
+        GalvoMex.CField Find([In()] [MarshalAs(UnmanagedType.BStr)] string ID);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(5)]
+        void CleanUp();
+    }
+
+    /// <summary>
+    /// CFields coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("65702BCA-3C73-4FF8-9BC5-E4A90C658A58")]
+    [CoClassAttribute(typeof(GalvoMex.CFieldsClass))]
+    public interface CFields : GalvoMex.IFields
+    {
+    }
+
+    /// <summary>
+    /// IImportEngine Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("E67C6742-3779-4F28-B99C-9EDE06E9D920")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IImportEngine
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(1)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        void let_DataSource([In()] [MarshalAs(UnmanagedType.Interface)] GalvoMex.CCSVDataSource pVal);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(2)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        void let_DataSink([In()] [MarshalAs(UnmanagedType.Interface)] GalvoMex.IDataSink pVal);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(3)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        void let_SourceSchema([In()] [MarshalAs(UnmanagedType.Interface)] MSXML2.IXMLDOMDocument2 pVal);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(4)]
+        void Import([In()] [MarshalAs(UnmanagedType.BStr)] string Source, [MarshalAs(UnmanagedType.Interface)] out GalvoMex.CErrors pErrors);
+    }
+
+    /// <summary>
+    /// CImportEngine coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("E67C6742-3779-4F28-B99C-9EDE06E9D920")]
+    [CoClassAttribute(typeof(GalvoMex.CImportEngineClass))]
+    public interface CImportEngine : GalvoMex.IImportEngine, GalvoMex._IImportEngineEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// CRecord coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("7126A6D0-831B-4CC0-9F72-F38E8CC85CB2")]
+    public interface CRecord
+    {
+    }
+
+    /// <summary>
+    /// IRecords Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("1DF9A225-5160-4422-AE54-AA22133A538A")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IRecords
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(3)]
+        void Add([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CRecord Record);
+    }
+
+    /// <summary>
+    /// CRecords coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("1DF9A225-5160-4422-AE54-AA22133A538A")]
+    [CoClassAttribute(typeof(GalvoMex.CRecordsClass))]
+    public interface CRecords : GalvoMex.IRecords
+    {
+    }
+
+    /// <summary>
+    /// ITransformation Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("F716D3F0-C5F4-4DA2-8912-CB63D615459F")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface ITransformation
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(1)]
+        void Load([In()] [MarshalAs(UnmanagedType.Interface)] MSXML2.IXMLDOMDocument2 Schema);
+        
+        [DispIdAttribute(2)]
+        GalvoMex.CFields SinkFields
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [DispIdAttribute(2)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [DispIdAttribute(2)]
+            [param: In()]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispIdAttribute(3)]
+        GalvoMex.CRecords Transform([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CRecords Source, [In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CErrors Errors);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(4)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        GalvoMex.CField TransformErrorField([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CField sinkField);
+    }
+
+    /// <summary>
+    /// ITransformation2 Interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("3D031BFC-5C5F-45D5-9925-6CDC34F3C8A0")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface ITransformation2
+    {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(1)]
+        void Load([In()] [MarshalAs(UnmanagedType.Interface)] MSXML2.IXMLDOMDocument2 Schema);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispIdAttribute(3)]
+        GalvoMex.CRecords Transform([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CRecords Source, [In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CErrors Errors);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [DispIdAttribute(4)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        GalvoMex.CField TransformErrorField([In()] [MarshalAs(UnmanagedType.Interface)]GalvoMex.CField sinkField);
+    }
+
+    /// <summary>
+    /// CTransformation coclass interface
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("3D031BFC-5C5F-45D5-9925-6CDC34F3C8A0")]
+    [CoClassAttribute(typeof(GalvoMex.CTransformationClass))]
+    public interface CTransformation : GalvoMex.ITransformation2
+    {
     }
 }
 

@@ -14,4 +14,19 @@ namespace CalbeTroPlatformUIInterfaces
         public int lParam;
         public int lResult;
     }
+
+    [ComImport, Guid("6A1F1E20-31C6-4E5B-9D0E-5B1F3C6A0011"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ISBDCommand
+    {
+    }
+
+    [ComImport, Guid("6A1F1E20-31C6-4E5B-9D0E-5B1F3C6A0012"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ISBDOption
+    {
+    }
+
+    [ComImport, Guid("6A1F1E20-31C6-4E5B-9D0E-5B1F3C6A0013"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ISBDOptions
+    {
+    }
 }
