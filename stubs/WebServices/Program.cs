@@ -80,6 +80,7 @@ namespace StandInServices
         {
             HttpListenerRequest request = context.Request;
             string path = request.Url.AbsolutePath;
+            string file = Path.Combine(_content, path.TrimStart('/'));
             try
             {
                 string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
@@ -93,9 +94,8 @@ namespace StandInServices
                     Console.WriteLine("bankfeeds: " + path.Substring(Api.Length) + request.Url.Query);
                     BankFeeds(context, path.Substring(Api.Length), body);
                 }
-                else if (File.Exists(Path.Combine(_content, path.TrimStart('/'))))
+                else if (File.Exists(file))
                 {
-                    string file = Path.Combine(_content, path.TrimStart('/'));
                     string type = file.EndsWith(".xml") ? "text/xml" : file.EndsWith(".htm") || file.EndsWith(".html") ? "text/html" : "application/octet-stream";
                     Reply(context, 200, type, File.ReadAllText(file));
                 }
