@@ -44,7 +44,7 @@ namespace Examples
                     manager.Launch(args[1]);
                     break;
                 case "page":
-                    manager.Launch(IntPtr.Zero, int.Parse(args[1]), args.Contains("forceShow"), args.Length > 2 && args[2] != "forceShow" && args[2] != "hidden" ? args[2] : string.Empty, args.Contains("hidden"));
+                    manager.Launch(IntPtr.Zero, int.Parse(args[1]), args.Contains("forceShow"), args.Skip(2).FirstOrDefault(arg => arg != "forceShow" && arg != "hidden") ?? string.Empty, args.Contains("hidden"));
                     break;
                 case "help":
                     Console.WriteLine("handled: " + manager.LaunchWebHelp(IntPtr.Zero, int.Parse(args[1])));
