@@ -2,7 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Microsoft.Practices.TransientFaultHandling;
 using Newtonsoft.Json.Linq;
 using Sage.Authorisation.Exceptions;
@@ -26,6 +31,7 @@ namespace Backend.Tests
 
         readonly string _dataPath = Path.Combine(Path.GetTempPath(), "BankFeedsTests-" + Guid.NewGuid().ToString("N"));
         StandInServer _service;
+        HttpListener _listener;
 
         public BankFeedsTests()
         {
@@ -37,6 +43,7 @@ namespace Backend.Tests
         public void Dispose()
         {
             _service?.Dispose();
+            _listener?.Close();
             Directory.Delete(_dataPath, true);
         }
 
@@ -52,6 +59,39 @@ namespace Backend.Tests
         }
 
         string StoredToken => Path.Combine(_dataPath, "SageID.token");
+
+        const string InProgress = "{\"PollingMillis\":10,\"Phase\":\"InProgress\",\"uuid\":\"t-1\"}";
+
+        /// <summary>
+        /// Answers the calls on the service's port in place of the stand-in, for replies that it never gives.
+        /// </summary>
+        void Serve(Action<HttpListenerContext> answer)
+        {
+            _service?.Dispose();
+            _service = null;
+            _listener?.Close();
+            var listener = _listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:18765/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    answer(listener.GetContext());
+                }
+            });
+        }
+
+        static void Reply(HttpListenerContext context, int status, string json)
+        {
+            byte[] body = Encoding.UTF8.GetBytes(json);
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "application/json";
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
+        }
+
+        static bool IsPoll(HttpListenerContext context) => context.Request.Url.AbsolutePath.EndsWith("GetResponse");
 
         static List<IBankAccount> AllAccounts(IBankFeedsClient client)
         {
@@ -210,6 +250,78 @@ namespace Backend.Tests
             _service.Dispose();
             _service = null;
             Assert.Throws<NetworkException>(() => Client().LinkAccount(Savings, default));
+        }
+
+        [Fact]
+        public void AnErrorWithoutABodyStillRaisesTheExceptionTypeOfItsStatus()
+        {
+            Serve(context => Reply(context, 401, ""));
+            Assert.Throws<AuthorisationException>(() => Client().LinkAccount(Savings, default));
+
+            Serve(context => Reply(context, IsPoll(context) ? 401 : 202, IsPoll(context) ? "" : InProgress));
+            Assert.Throws<AuthorisationException>(() => Client().LinkAccount(Savings, default));
+        }
+
+        [Fact]
+        public void CancellingWhilePollingStopsTheCallWithoutAnAnswer()
+        {
+            var cancel = new CancellationTokenSource();
+            Serve(context =>
+            {
+                if (IsPoll(context))
+                {
+                    cancel.Cancel();
+                }
+                Reply(context, 202, InProgress);
+            });
+
+            Client().UnRegister(cancel.Token);
+            cancel = new CancellationTokenSource();
+            var consumer = new WebConsumer(BankFeedsClient.ReadBankServiceURL(), _dataPath);
+            Assert.Null(consumer.UpdateBankCredentials(new SiteAccount { siteAccountUuid = FirstBank }, cancel.Token));
+        }
+
+        [Fact]
+        public void ARetryAfterANetworkFailureAsksForTheAccountsOnceMore()
+        {
+            // Nothing answers the first call; the service is up for the retry.
+            _service.Dispose();
+            _service = null;
+            int calls = 0;
+            Task answer = Dialogs.Answer("Server problem", "Retry", () => Serve(context =>
+                Reply(context, ++calls > 2 ? 500 : IsPoll(context) ? 200 : 202, IsPoll(context) ? "{\"Resources\":[],\"Links\":[]}" : InProgress)));
+
+            IContinuationToken token = null;
+            Assert.Empty(Client().GetAccounts(ref token, default));
+            answer.Wait();
+            Assert.False(token.MoreDataAvailable);
+        }
+
+        [Fact]
+        public void AfterARefusedCloseTheLoadTimeoutStillAsksAndItsCancelClosesTheDialog()
+        {
+            using (var form = new BankFeedsWebBrowserForm("http://127.0.0.1:18765/fastlink.htm"))
+            {
+                // The two-minute load timeout, shortened.
+                var timer = (System.Windows.Forms.Timer)typeof(BankFeedsWebBrowserForm).GetField("YodleeTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                timer.Interval = 1000;
+                bool closed = false, late = false;
+                form.FormClosed += (sender, e) => closed = true;
+                Task answers = Dialogs.Answer("Bank Feeds").ContinueWith(refused => Dialogs.Answer("Yodlee problem", "Cancel").Wait());
+                // Ends a dialog that outlasts its answers, so that the test fails rather than hangs.
+                Task.Delay(30000).ContinueWith(wait =>
+                {
+                    if (!closed)
+                    {
+                        late = true;
+                        Dialogs.Answer("Bank Feeds", "Cancel");
+                    }
+                });
+
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                Assert.False(late);
+                answers.Wait();
+            }
         }
 
         [Theory]

@@ -9,9 +9,10 @@ namespace Backend.Tests
     static class Dialogs
     {
         /// <summary>
-        /// Once a form with this title shows, clicks its button with this text, or closes it when no text is given.
+        /// Once a form with this title shows, runs first (when given), then clicks its button with this text, or
+        /// closes it when no text is given.
         /// </summary>
-        public static Task Answer(string title, string button = null)
+        public static Task Answer(string title, string button = null, Action first = null)
         {
             return Task.Run(() =>
             {
@@ -28,6 +29,7 @@ namespace Backend.Tests
                     }
                     if (form != null)
                     {
+                        first?.Invoke();
                         form.Invoke(new Action(() =>
                         {
                             if (button == null)
@@ -51,9 +53,7 @@ namespace Backend.Tests
     {
         /// <summary>
         /// Runs the callback in a new application domain with the given config file (or the tests' own), and
-        /// returns what it stored as "result". Under Mono, the first URL encoding that escapes a character
-        /// loads System.Web's configuration system, which in a test domain reads no appSettings; such calls
-        /// run here, away from the other tests.
+        /// returns what it stored as "result".
         /// </summary>
         public static object Run(CrossAppDomainDelegate callback, string configFile = null)
         {

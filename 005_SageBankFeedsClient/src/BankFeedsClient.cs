@@ -115,7 +115,7 @@ namespace Sage.BankFeeds.Client
 
             // continuationToken is passed through by reference, so the caller receives whatever
             // the account fetch leaves in it.
-            return GetAccounts(ref continuationToken);
+            return GetAccounts(ref continuationToken, cancellationToken);
          }
          catch (Exception exception)
          {

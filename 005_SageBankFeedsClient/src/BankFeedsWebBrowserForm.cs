@@ -89,10 +89,11 @@ namespace Sage.BankFeeds.Client
       /// <param name="e">The <see cref="WebBrowserDocumentCompletedEventArgs" /> instance containing the event data.</param>
       void bankFeedsWebAccess_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
       {
-         // Sleeps the UI thread in 500 ms steps until the control stops reporting busy, and only
-         // then measures the page.
+         // Pumps messages and sleeps in 500 ms steps until the control stops reporting busy, and
+         // only then measures the page.
          while (((WebBrowser)sender).IsBusy)
          {
+            Application.DoEvents();
             Thread.Sleep(500);
          }
 
@@ -136,11 +137,6 @@ namespace Sage.BankFeeds.Client
       /// <param name="e">A <see cref="T:System.Windows.Forms.FormClosingEventArgs" /> that contains the event data.</param>
       protected override void OnFormClosing(FormClosingEventArgs e)
       {
-         // Handlers are detached first so that no navigation event restarts the timer on a closing
-         // form.
-         RemoveNavigationEvents();
-         YodleeTimer.Stop();
-
          // Close() called from code also reports UserClosing. So a close passes here only with
          // _forceClose or _cancelled set. Other reasons, such as Windows shutdown, always pass.
          if ((e.CloseReason == CloseReason.UserClosing) && (!_forceClose) && (!_cancelled))
@@ -148,6 +144,11 @@ namespace Sage.BankFeeds.Client
             e.Cancel = true; //block users as they cannot clear this box manually
             return; //Do not allow to close
          }
+
+         // Handlers are detached only once the close goes ahead, so that no navigation event
+         // restarts the timer on a closing form and a refused close keeps them.
+         RemoveNavigationEvents();
+         YodleeTimer.Stop();
 
          e.Cancel = false;
          base.OnFormClosing(e);
@@ -216,6 +217,8 @@ namespace Sage.BankFeeds.Client
          }
          else
          {
+            // The user chose Cancel, so the close counts as theirs and gives Cancel.
+            _cancelled = true;
             Close();
          }
       }

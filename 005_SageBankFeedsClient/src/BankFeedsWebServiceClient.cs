@@ -371,9 +371,9 @@ namespace Sage.BankFeeds.Client
                 throw new AuthorisationException(Resources.ErrorSageIDAuth);
             }
             _token = GetAuthorisationToken();
-            // Each public call starts with a fresh polling budget. The retry count is not reset
-            // here.
+            // Each public call starts with a fresh polling budget and retry count.
             _accumulatedCallTime = 0;
+            _retryCount = 0;
             return true;
         }
 
@@ -435,8 +435,8 @@ namespace Sage.BankFeeds.Client
                 // Timeouts on response. Seems to be 'no response from server' code to retry
                 _accumulatedCallTime += _pollingMillis;
                 // Once the summed sleep exceeds MaxSleepTime, the user may retry with a fresh
-                // budget. _retryCount is never reset in the shown code, so at most MAX_RETRY_COUNT
-                // prompts appear over the life of this instance.
+                // budget. HasSageID resets _retryCount, so at most MAX_RETRY_COUNT prompts appear
+                // in one public call.
                 if (_accumulatedCallTime > MaxSleepTime)
                 {
                     if (_retryCount < MAX_RETRY_COUNT)
@@ -491,18 +491,32 @@ namespace Sage.BankFeeds.Client
         private string JsonErrorListToString(IRestResponse response)
         {
             string myString = string.Empty;
-            JsonErrorList content = GetContent<JsonErrorList>(response);
             // Joins every diagnosis message, each preceded by a newline. For example, messages "A"
-            // and "B" give "\nA\nB". A body that is not an error list makes GetContent throw,
-            // which replaces the status error.
-            myString = content.Diagnoses.Aggregate(myString, (current, e) => string.Join(Environment.NewLine, current, e.Message));
+            // and "B" give "\nA\nB". A body that is not an error list adds nothing, so the status
+            // error stands.
+            try
+            {
+                JsonErrorList content = GetContent<JsonErrorList>(response);
+                myString = content.Diagnoses.Aggregate(myString, (current, e) => string.Join(Environment.NewLine, current, e.Message));
+            }
+            catch (Exception)
+            {
+            }
 
             return myString;
         }
 
         private string GetErrorMsgFromJson(IRestResponse response)
         {
-            JsonResponse content = GetContent<JsonResponse>(response);
+            // A body that is not a phase report leaves the phase blank, so the status error stands.
+            JsonResponse content = new JsonResponse();
+            try
+            {
+                content = GetContent<JsonResponse>(response);
+            }
+            catch (Exception)
+            {
+            }
             return string.Format("{0}{1}{2}: {3}", string.Format(Resources.ServerStatus, response.StatusDescription), Environment.NewLine, content.Phase, content.PhaseDetails);
         }
         
@@ -671,9 +685,9 @@ namespace Sage.BankFeeds.Client
                         throw CategorisedException(response, myError);
                     }
                     jsonAccountList = GetContent<JsonList<JsonAccount>>(response);
-                    // On a first call goToNextPage is false, so a single request is made whatever
+                    // On a first call, or a retry of one, a single answer ends the loop whatever
                     // the page holds.
-                    if (goToNextPage && jsonAccountList.Resources.Count > 0)
+                    if (goToNextPage && (jsonAccountList.Resources.Count > 0 || url == null))
                     {
                         goToNextPage = false;
                     }
@@ -921,9 +935,12 @@ namespace Sage.BankFeeds.Client
 
         private void InvokeService(string invoker, IRestRequest request, CancellationToken cancellationToken)
         {
-            // A null response from cancelled polling is dereferenced on the next line and throws
-            // NullReferenceException.
             IRestResponse response = MakeRequest(request, cancellationToken);
+            // Cancelling while polling yields null: the call stops there.
+            if (response == null)
+            {
+                return;
+            }
             // 200 and 204 count as success without reading the body. Any other status, including a
             // 202 left by a "Failed" phase, is reported using the phase details.
             if (response.StatusCode == HttpStatusCode.OK || response.StatusCode == HttpStatusCode.NoContent)
@@ -1023,8 +1040,11 @@ namespace Sage.BankFeeds.Client
 
             IRestRequest request = CreateAuthenticatedRequest(BfUpdateBankCredentials, Method.POST, postData);
             IRestResponse response = MakeRequest(request, cancellationToken);
-            // Unlike LinkBank, there is no null check here, so cancelling during polling throws
-            // NullReferenceException.
+            // As in LinkBank, cancelling while polling yields null, returned as "no page".
+            if (response == null)
+            {
+                return null;
+            }
             if (response.StatusCode != HttpStatusCode.OK)
             {
                 string error = GetErrorMsgFromJson(response);

@@ -18,17 +18,19 @@ namespace Sage.BankFeeds.Client
       {
          // FileName holds a URI, not a program. On .NET Framework a Process uses the shell by
          // default, so the shell opens whatever is registered for that address.
-         Process myProcess = new Process();
-         myProcess.StartInfo = new ProcessStartInfo();
-         myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
-         myProcess.StartInfo.FileName = uriName;
-         // Mono on Linux no longer hands an address to the desktop's opener, so xdg-open is started with it.
-         if (Environment.OSVersion.Platform == PlatformID.Unix)
+         using (Process myProcess = new Process())
          {
-            myProcess.StartInfo.FileName = "xdg-open";
-            myProcess.StartInfo.Arguments = "\"" + uriName + "\"";
+            myProcess.StartInfo = new ProcessStartInfo();
+            myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
+            myProcess.StartInfo.FileName = uriName;
+            // Mono on Linux no longer hands an address to the desktop's opener, so xdg-open is started with it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+               myProcess.StartInfo.FileName = "xdg-open";
+               myProcess.StartInfo.Arguments = "\"" + uriName + "\"";
+            }
+            myProcess.Start();
          }
-         myProcess.Start();
       }
 
       /// <summary>

@@ -132,9 +132,10 @@ namespace Sage.BankFeeds.Client
       private void RegisterExistingWebBrowser_DocumentCompleted(object sender,
                                                                 WebBrowserDocumentCompletedEventArgs e)
       {
-         // Waits in 500 ms sleeps on the UI thread until the control is idle before measuring.
+         // Pumps messages and sleeps in 500 ms steps until the control is idle before measuring.
          while (((WebBrowser) sender).IsBusy)
          {
+            Application.DoEvents();
             Thread.Sleep(500);
          }
 
