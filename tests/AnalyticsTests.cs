@@ -106,12 +106,15 @@ namespace Backend.Tests
             Assert.Equal("a_b_", Helpers.Encode("a (b)"));
             Assert.Equal("x_y_z", Helpers.Encode("x/y\\z"));
             Assert.Equal("__", Helpers.Encode("___"));
-            Assert.Equal("%26%3d", FreshDomain.Run(EncodeReservedCharacters));
         }
 
-        static void EncodeReservedCharacters()
+        [Fact]
+        public void ReservedAndAccentedCharactersReachTheCollectorAsWritten()
         {
-            AppDomain.CurrentDomain.SetData("result", Helpers.Encode("&="));
+            DataFormatter.Instance.SendAnalytic(new AnalyticsPage { Title = "R&D 50% Überstunden" });
+
+            var page = _fixture.NextHit(fields => CollectorFixture.Value(fields, "dt")?.StartsWith("R") == true);
+            Assert.Equal("R&D_50%_Überstunden", CollectorFixture.Value(page, "dt"));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Web;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -29,13 +28,13 @@ namespace Sage.RALTERIA.SSF.GoogleAnalytics
         }
 
         /// <summary>
-        /// Null throws. Spaces, slashes, backslashes and parentheses become underscores, double
-        /// underscores are halved in one pass, and the result is URL-encoded: "a (b)" gives "a_b_";
-        /// three underscores leave two.
+        /// Null throws. Spaces, slashes, backslashes and parentheses become underscores and double
+        /// underscores are halved in one pass: "a (b)" gives "a_b_"; three underscores leave two.
+        /// The result is left for the form upload to URL-encode.
         /// </summary>
         public static string Encode(string value)
         {
-            byte[] bytes = Encoding.Default.GetBytes(value);
+            byte[] bytes = Encoding.UTF8.GetBytes(value);
 
             string myString = Encoding.UTF8.GetString(bytes);
             myString = myString.Replace(" ", "_");
@@ -45,7 +44,6 @@ namespace Sage.RALTERIA.SSF.GoogleAnalytics
             myString = myString.Replace(")", "_");
             myString = myString.Replace("__", "_");
 
-            myString = HttpUtility.UrlEncode(myString);
             return myString;
         }
 
