@@ -24,13 +24,16 @@ namespace lanbeLix
                 {
                     downloadedFile.LocalFilePath = Path.GetTempFileName();
 
-                    WebClient webClient = new WebClient();
-                    webClient.UseDefaultCredentials = true;
-                    webClient.DownloadFile(downloadFile.Url, downloadedFile.LocalFilePath);
+                    using (WebClient webClient = new WebClient())
+                    {
+                        webClient.UseDefaultCredentials = true;
+                        webClient.DownloadFile(downloadFile.Url, downloadedFile.LocalFilePath);
+                    }
                 }
                 catch (Exception ex)
                 {
                     downloadedFile.Error = ex.Message + " \n" + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
+                    if (File.Exists(downloadedFile.LocalFilePath)) { File.Delete(downloadedFile.LocalFilePath); }
                 }
             }
             else

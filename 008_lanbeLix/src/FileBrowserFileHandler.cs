@@ -20,16 +20,18 @@ namespace lanbeLix
             {
                 FileBrowserDto fileBrowserDto = JsonConvert.DeserializeObject<FileBrowserDto>(value);
 
-                var fileDialog = new OpenFileDialog { Title = fileBrowserDto.Title, CheckFileExists = true };
-                if(!string.IsNullOrEmpty(fileBrowserDto.Filter))
+                using (var fileDialog = new OpenFileDialog { Title = fileBrowserDto.Title, CheckFileExists = true })
                 {
-                    fileDialog.Filter = fileBrowserDto.Filter;
-                }
+                    if(!string.IsNullOrEmpty(fileBrowserDto.Filter))
+                    {
+                        fileDialog.Filter = fileBrowserDto.Filter;
+                    }
 
-                var dlgResult = fileDialog.ShowDialog();
-                if (dlgResult == DialogResult.OK)
-                {
-                    result.LocalFilePath = fileDialog.FileName;
+                    var dlgResult = fileDialog.ShowDialog();
+                    if (dlgResult == DialogResult.OK)
+                    {
+                        result.LocalFilePath = fileDialog.FileName;
+                    }
                 }
             }
             catch (Exception ex)

@@ -52,8 +52,10 @@ namespace lanbeLix
                 {
                     existing_window.Show(parent, uriAddress, hidden);
                 }
-
-                existing_window.Show(parent, uriAddress, hidden);
+                else
+                {
+                    existing_window.Show(parent, uriAddress, hidden);
+                }
             }
         }
 

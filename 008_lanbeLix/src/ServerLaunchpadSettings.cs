@@ -34,7 +34,7 @@ namespace lanbeLix
                     // Sends Windows credentials so servers that need integrated auth still serve
                     // the file.
                     client.UseDefaultCredentials = true;
-                    // Download errors are not caught here; callers must handle them.
+                    // Download and parse errors are not caught here; callers must handle them.
                     byte[] data = client.DownloadData(uri);
 
                     XmlSerializer serializer = new XmlSerializer(typeof(XmlLaunchpadSettings));
@@ -42,12 +42,8 @@ namespace lanbeLix
                     {
                         using (TextReader tr = new StreamReader(ms))
                         {
-                            try
-                            {
-                                _settings = serializer.Deserialize(tr) as XmlLaunchpadSettings;
-                                if (_settings == null) { _settings = new XmlLaunchpadSettings(); }
-                            }
-                            catch { }
+                            _settings = serializer.Deserialize(tr) as XmlLaunchpadSettings;
+                            if (_settings == null) { _settings = new XmlLaunchpadSettings(); }
                         }
                     }
                 }
