@@ -82,7 +82,7 @@ namespace GalvoMex
                     154,
                     217});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPoint = tmpConnectionPoint;
             // A fresh list is created on every Init, so helpers are only ever tracked against the
             // connection point they were advised on.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -260,7 +260,7 @@ namespace GalvoMex
                     13,
                     37});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -11,7 +11,7 @@ namespace NordeLor
     /// </summary>
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("36CE8460-30A6-4F33-8867-C1FB5ACE278A")]
     public class CConnectorClass : IConnector2, CConnector, IConnector
     {

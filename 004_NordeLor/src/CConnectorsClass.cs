@@ -6,7 +6,7 @@ using System.Security;
 namespace NordeLor
 {
     [ComImport]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("5A6A6FBA-DB9B-4D56-A641-1CD084C1B6F2")]
     public class CConnectorsClass : IConnectors, CConnectors

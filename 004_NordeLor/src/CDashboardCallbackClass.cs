@@ -7,7 +7,7 @@ namespace NordeLor
 {
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("21F77659-0F52-4F9F-8C19-61F0AAD88FDE")]
     public class CDashboardCallbackClass : IDashboardCallback, CDashboardCallback
     {

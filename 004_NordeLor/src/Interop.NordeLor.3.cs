@@ -15,7 +15,7 @@ namespace NordeLor
     [ComImport()]
     [DefaultMember("Name")]
     [Guid("32C151FE-31E0-4547-A055-40210915476B")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IWorkflow2 : IWorkflow
     {
         
@@ -164,8 +164,8 @@ namespace NordeLor
     /// </summary>
     [ComImport()]
     [Guid("17BA4D37-4BDB-4256-8EBB-A16F33A7F11C")]
-    [TypeLibType(((short)(4096)))]
-    [InterfaceType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IWorkflowEvents
     {
         

@@ -44,7 +44,7 @@ namespace NordeLor
             // fields, so their order differs from the string form.
             Guid guid = new Guid(buffer);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -45,7 +45,7 @@ namespace NordeLor
             // their order differs from the string form.
             Guid guid = new Guid(buffer);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -68,14 +68,14 @@ namespace NordeLor
                     {
                         this.Init();
                     }
-                    _IWorkflowEvents_SinkHelper _IWorkflowEvents_SinkHelper = new _IWorkflowEvents_SinkHelper();
-                    int num = 0;
+                    _IWorkflowEvents_SinkHelper sinkHelper = new _IWorkflowEvents_SinkHelper();
+                    int cookie = 0;
                     // Advise runs before the sink is recorded, so a throwing Advise leaves the
                     // list unchanged.
-                    this.m_ConnectionPoint.Advise(_IWorkflowEvents_SinkHelper, out num);
-                    _IWorkflowEvents_SinkHelper.m_dwCookie = num;
-                    _IWorkflowEvents_SinkHelper.m_InfoImageClickDelegate = value;
-                    this.m_aEventSinkHelpers.Add(_IWorkflowEvents_SinkHelper);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_InfoImageClickDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -96,13 +96,13 @@ namespace NordeLor
                         int count = this.m_aEventSinkHelpers.Count;
                         for (int i = 0; i < count; i++)
                         {
-                            _IWorkflowEvents_SinkHelper _IWorkflowEvents_SinkHelper = (_IWorkflowEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                            _IWorkflowEvents_SinkHelper sinkHelper = (_IWorkflowEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             // Only the first sink whose delegate equals value is removed. A
                             // handler that was never added leaves everything unchanged.
-                            if (_IWorkflowEvents_SinkHelper.m_InfoImageClickDelegate != null && _IWorkflowEvents_SinkHelper.m_InfoImageClickDelegate.Equals(value))
+                            if (sinkHelper.m_InfoImageClickDelegate != null && sinkHelper.m_InfoImageClickDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(i);
-                                this.m_ConnectionPoint.Unadvise(_IWorkflowEvents_SinkHelper.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // count <= 1 means the list held only this sink. The connection
                                 // point is released and both fields are cleared so the next add
                                 // starts over through Init.
