@@ -65,7 +65,7 @@ namespace lanbeLix
         {
             var handler = GetHandler(item);
 
-            return handler != null ? handler.Handle(args) : (object)false;
+            return handler != null ? handler.Handle(args) : false;
         }
 
         /// <summary>

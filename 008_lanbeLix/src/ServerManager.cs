@@ -16,7 +16,7 @@ namespace lanbeLix
         private ILaunchpadConfig _config = null;
 
         [DllImport("wininet.dll", CharSet = CharSet.Auto)]
-        private static extern bool InternetGetConnectedState(ref int connectionDescription, int reveredValue);
+        private static extern bool InternetGetConnectedState(ref int connectionDescription, int reservedValue);
 
         #region IServerManager Members
 
