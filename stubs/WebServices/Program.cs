@@ -1,7 +1,7 @@
 // Stand-in for the web services that three parts talk to and that can't be had here, on 127.0.0.1:
-//  - the bank-feeds web API (parts 005/006) under /api/BankFeeds/, its state loaded from a JSON data file;
-//  - the analytics collector (part 007): POST /collect prints each hit's form fields, one line a hit;
-//  - the launchpad content server (part 008): any other GET serves the file under the content folder.
+//  - the bank-feeds web API (Sage.BankFeeds.Client) under /api/BankFeeds/, its state loaded from a JSON data file;
+//  - the analytics collector (Sage.RALTERIA.SSF.GoogleAnalytics): POST /collect prints each hit's form fields, one line a hit;
+//  - the launchpad content server (lanbeLix): any other GET serves the file under the content folder.
 // Usage: mono StandInServices.exe <port> <bank-feeds data file> <launchpad content folder>
 using System;
 using System.Collections.Generic;
